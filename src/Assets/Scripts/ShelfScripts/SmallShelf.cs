@@ -10,7 +10,7 @@ public class SmallShelf : MonoBehaviour
 
         for (int i = 0; i < shelfInventory.Length; i++)
         {
-            if (shelfInventory[i] == newItem && shelfInventory[i].GetQuantity() != shelfInventory[i].GetMaxQuantity())
+            if (shelfInventory[i]?.item == newItem.item && shelfInventory[i].GetQuantity() != shelfInventory[i].GetMaxQuantity())
             {
                 shelfInventory[i].AddToQuantity(newItem.GetQuantity());
 
