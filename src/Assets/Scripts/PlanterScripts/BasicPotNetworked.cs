@@ -7,47 +7,36 @@ public class BasicPotNetworked : MonoBehaviour
     [SerializeField] private GameObject lightStand;
     [SerializeField] private GameObject growLight;
 
-    public bool hasGrowMedium;
-    public bool hasPlant;
     public bool isWatered;
-    public bool hasLightStand;
-    public bool hasGrowLight;
 
     public void AddGrowMedium()
     {
-        hasGrowMedium = true;
         growMedium.SetActive(true);
     }
 
     public void AddSeed()
     {
-        if (!hasGrowMedium) return;
-        hasPlant = true;
-        plant.SetActive(true);
+        if (growMedium.activeSelf) plant.SetActive(true);
     }
 
     public void WaterPlant()
     {
-        if (hasPlant) isWatered = true;
+        if (plant.activeSelf) isWatered = true;
     }
 
     public void AddLightStand()
     {
-        hasLightStand = true;
         lightStand.SetActive(true);
     }
 
     public void AddGrowLight()
     {
-        if (!hasLightStand) return;
-        hasGrowLight = true;
-        growLight.SetActive(true);
+        if (lightStand.activeSelf) growLight.SetActive(true);
     }
 
     public void HarvistPlant()
     {
-        if (!hasPlant || !isWatered || !hasGrowLight) return;
-        hasPlant = false;
+        if (!plant.activeSelf || !isWatered || !growLight.activeSelf) return;
         isWatered = false;
         plant.SetActive(false);
     }
